@@ -18,7 +18,7 @@ namespace GAMENET3
         StreamWriter writer;
         public string[] strsplit1 = null;
 
-        static string SqlText(string value)
+        internal static string SqlText(string value)
         {
             return value == null ? null : value.Replace("'", "''");
         }

@@ -276,7 +276,7 @@ namespace GAMENET3
 
         private void ویرایشکاربرToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            if (label2.Text == "label2")
+            if (label2.Text == "-")
             {
                 MessageBox.Show("روی کاربر مورد نظر کلیک کنید ");
             }
@@ -288,7 +288,7 @@ namespace GAMENET3
 
         private void حذفکاربرToolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            if (label2.Text == "label2")
+            if (label2.Text == "-")
             { MessageBox.Show("روی کاربر مورد نظر کلیک کنید ");
             }
             
