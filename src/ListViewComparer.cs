@@ -17,11 +17,17 @@ namespace GAMENET3
 
         public int Compare(object x, object y)
         {
-            string a = ((ListViewItem)x).SubItems[column].Text;
-            string b = ((ListViewItem)y).SubItems[column].Text;
+            string a = TEXT((ListViewItem)x);
+            string b = TEXT((ListViewItem)y);
             double da, db;
             int result = double.TryParse(a, out da) && double.TryParse(b, out db) ? da.CompareTo(db) : string.Compare(a, b);
             return order == SortOrder.Descending ? -result : result;
+        }
+
+        // سطری که تازه اضافه شده هنوز ستون هایش را ندارد
+        string TEXT(ListViewItem item)
+        {
+            return item.SubItems.Count > column ? item.SubItems[column].Text : "";
         }
     }
 }

@@ -81,6 +81,8 @@ namespace GAMENET3.Tests
                 Assert.Equal("↑ موجودی ", LIST(form).Columns[1].Text);
                 columnClick.Invoke(LIST(form), new object[] { new ColumnClickEventArgs(6) });
                 Assert.Equal(new[] { "برنزی", "طلایی", "نقره ای" }, COLUMN(form, 6));
+                CLICK(form, "تازهکردهToolStripMenuItem");
+                Assert.Equal(new[] { "U1", "U2", "U3" }, COLUMN(form, 3).OrderBy(username => username));
             }
         }
 
