@@ -15,13 +15,19 @@ namespace GAMENET3
             return con;
         }
 
-        public void GETDATA(string query)
+        // اتصال را در صورت بسته بودن باز می کند
+        OleDbCommand COMMAND(string query)
         {
             if (con.State == ConnectionState.Closed)
             {
                 con.Open();
             }
-            reader = new OleDbCommand(query, con).ExecuteReader();
+            return new OleDbCommand(query, con);
+        }
+
+        public void GETDATA(string query)
+        {
+            reader = COMMAND(query).ExecuteReader();
         }
 
         public OleDbDataReader READER1()
@@ -31,11 +37,7 @@ namespace GAMENET3
 
         public void SETDATA(string query)
         {
-            if (con.State == ConnectionState.Closed)
-            {
-                con.Open();
-            }
-            new OleDbCommand(query, con).ExecuteNonQuery();
+            COMMAND(query).ExecuteNonQuery();
         }
 
         // دقیقه های بازی که موجودی با نرخ ساعتی نوع کاربر می خرد
