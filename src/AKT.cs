@@ -74,7 +74,8 @@ namespace GAMENET3
                 {
 
                     s = tc.AcceptSocket();
-                    Thread t = new Thread(new ThreadStart(replay));
+                    Socket s1 = s;
+                    Thread t = new Thread(() => replay(s1));
 
                     t.IsBackground = true;
                     t.Start();
@@ -90,7 +91,7 @@ namespace GAMENET3
 
         }
 
-        void replay()
+        void replay(Socket s1)
         {
 
 
@@ -98,7 +99,6 @@ namespace GAMENET3
 
 
 
-            Socket s1 = s;
             NetworkStream ns = new NetworkStream(s1);
 
             StreamReader sr = new StreamReader(ns);
@@ -110,8 +110,8 @@ namespace GAMENET3
 
             try
             {
-                str = sr.ReadLine();
-                strsplit1 = str.Split(',');
+                string str = sr.ReadLine();
+                string[] strsplit1 = str.Split(',');
 
             AKT k = new AKT();
 
@@ -129,10 +129,10 @@ namespace GAMENET3
                 case "connect":
                     k.AKT_CONNECT(str);
 
-                    response = "برنامه به سرور وصل شد," + setting.GET_SETTING(2) + "," + setting.GET_SETTING(3) + "," + setting.GET_SETTING(4) + "," + setting.GET_SETTING(5) + ",";
+                    string connected = "برنامه به سرور وصل شد," + setting.GET_SETTING(2) + "," + setting.GET_SETTING(3) + "," + setting.GET_SETTING(4) + "," + setting.GET_SETTING(5) + ",";
+                    response = connected;
 
-
-                    sw.WriteLine(response);
+                    sw.WriteLine(connected);
                     sw.Flush();
                     ns.Close();
                     s1.Close();
@@ -140,7 +140,7 @@ namespace GAMENET3
                 case "disconnect":
                     k.AKT_DISCONNECT(str);
                     response = "disconnect";
-                    sw.WriteLine(response);
+                    sw.WriteLine("disconnect");
                     sw.Flush();
                     ns.Close();
                     s1.Close();
@@ -215,6 +215,11 @@ namespace GAMENET3
             {
 
             }
+            finally
+            {
+                ns.Close();
+                s1.Close();
+            }
         }
         public string response = "";
         DB_CONNECTION DB = new DB_CONNECTION();
@@ -269,8 +274,8 @@ namespace GAMENET3
             return "running game";
         }
 
-        public static string responseCHANGE_PASSWORD = "";
-        public static string[] strsplitCHANGE_PASSWORD;
+        [ThreadStatic] public static string responseCHANGE_PASSWORD = "";
+        [ThreadStatic] public static string[] strsplitCHANGE_PASSWORD;
         public static string AKT_CHANGE_PASSWORD(string str)
         {
             strsplitCHANGE_PASSWORD = str.Split(',');
@@ -289,8 +294,8 @@ namespace GAMENET3
             return responseCHANGE_PASSWORD;
         }
 
-        public static string responseSharje = "";
-        public static string[] strsplitSharje;
+        [ThreadStatic] public static string responseSharje = "";
+        [ThreadStatic] public static string[] strsplitSharje;
         public static string AKT_Sharje(string str)
         {
             strsplitSharje = str.Split(',');
@@ -301,7 +306,6 @@ namespace GAMENET3
             string time = DATE_TIME.GET_TIME();
             string date = DATE_TIME.GET_DATE();
             string tarefe ="بازی"; string Type="کارت شارژ";
-            double pricecard = Convert.ToDouble(strsplitSharje[3]);
             try
             {
               query = "select * from   CardSharj where  code='"+ SqlText(strsplitSharje[2]) +"' and (status='1'or status='2')  ";
@@ -310,7 +314,9 @@ namespace GAMENET3
                 {
                    
                     double ucash = Convert.ToDouble(DB.READER1()["price"]);
-                    double sumcash = ucash + pricecard;
+                    DB.GETDATA("select UCash from Users where Username='" + SqlText(strsplitSharje[1]) + "'");
+                    DB.READER1().Read();
+                    double sumcash = ucash + Convert.ToDouble(DB.READER1()["UCash"]);
 
                     DB.SETDATA("insert into Customer (CID,CUCode,Price,CDate,CTime,CTarefe,ChargeType) values('" + rand.Next(100000, 9999999).ToString() + "','" + SqlText(strsplitSharje[1]) + "','" + ucash + "','" + date + "','"+time+"','"+tarefe+"','"+Type+"')");
                     DB.SETDATA("update CardSharj  set   useddate ='" + date + "' ,usedtime ='" + time + "' ,status ='0' , user_code='"+SqlText(strsplitSharje[1])+"' where code='" + SqlText(strsplitSharje[2]) + "'");
@@ -332,9 +338,9 @@ namespace GAMENET3
             return responseSharje;
         }
         
-         public static string responseSEND_LIST_GAME = "";
-        public static string[] strsplitSEND_LIST_GAME;
-        public static string query = "";
+         [ThreadStatic] public static string responseSEND_LIST_GAME = "";
+        [ThreadStatic] public static string[] strsplitSEND_LIST_GAME;
+        [ThreadStatic] public static string query = "";
         public static string AKT_SEND_LIST_GAME(string str)
         {
             strsplitSEND_LIST_GAME = str.Split(',');
@@ -367,8 +373,8 @@ namespace GAMENET3
         }
 
 
-        public static string[] strsplite2;
-        public static string responseLOGGIN = "";
+        [ThreadStatic] public static string[] strsplite2;
+        [ThreadStatic] public static string responseLOGGIN = "";
 
         public static string AKT_LOGGIN(string str)
         {
@@ -435,8 +441,8 @@ namespace GAMENET3
             return responseLOGGIN;
         }
 
-        public static string[] strsplite3;
-        public static string responseCLientREFRESH = "";
+        [ThreadStatic] public static string[] strsplite3;
+        [ThreadStatic] public static string responseCLientREFRESH = "";
 
         public static string AKT_CLientREFRESH(string str)
         {
@@ -467,8 +473,8 @@ namespace GAMENET3
                 return responseCLientREFRESH = "NO,";
             }
         }
-        public static string[] strsplite10;
-        public static string responseRequset_Shutdown = "";
+        [ThreadStatic] public static string[] strsplite10;
+        [ThreadStatic] public static string responseRequset_Shutdown = "";
 
         public static string AKT_Requset_Shutdown(string str)
         {

@@ -48,6 +48,7 @@ namespace GAMENET3
                 DB.GETDATA("select top 3 * from Clients ");
             }
             listView1.Items.Clear();
+            imageList1.Images.Clear();
             ListViewItem lst;
             setting_server SS = new setting_server();
             while (DB.READER1().Read())

@@ -23,6 +23,7 @@ namespace GAMENET3
                 }
                 UType.SelectedIndex = Convert.ToInt32(dc.READER1()["UType"]) - 1;
             }
+            dc.GetCon().Close();
         }
 
         protected override string SAVE_QUERY()

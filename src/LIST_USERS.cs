@@ -131,6 +131,7 @@ namespace GAMENET3
                 string type = "";
                 while (dc.READER1().Read())
                 {
+                    type = "";
                     if (dc.READER1()["UType"].ToString() == "1")
                     { type = "طلایی"; }
                     if (dc.READER1()["UType"].ToString() == "2")
@@ -254,6 +255,13 @@ namespace GAMENET3
                 {
                     DB_CONNECTION dc = new DB_CONNECTION();
                     dc.SETDATA("delete from Users where Username='" + label2.Text.Replace("'", "''") + "'");
+                    dc.SETDATA("delete from INTER_EXIT where USERNAME='" + label2.Text.Replace("'", "''") + "'");
+                    dc.SETDATA("delete from Customer where CUCode='" + label2.Text.Replace("'", "''") + "'");
+                    if (System.IO.File.Exists(System.IO.Directory.GetCurrentDirectory() + "/IMAGE/" + label2.Text + ".jpg"))
+                    {
+                        System.IO.File.Delete(System.IO.Directory.GetCurrentDirectory() + "/IMAGE/" + label2.Text + ".jpg");
+                    }
+                    LIST_USERS1();
 
                 }
             }

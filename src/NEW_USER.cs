@@ -33,7 +33,9 @@ namespace GAMENET3
             }
             else
             {
-                new DB_CONNECTION().SETDATA(SAVE_QUERY());
+                DB_CONNECTION dc = new DB_CONNECTION();
+                dc.SETDATA(SAVE_QUERY());
+                dc.GetCon().Close();
                 Close();
             }
         }

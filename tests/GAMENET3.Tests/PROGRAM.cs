@@ -44,7 +44,7 @@ namespace GAMENET3.Tests
         public static string SEND(string line)
         {
             setting_server setting = new setting_server();
-            using (TcpClient client = new TcpClient(setting.GET_SETTING(0), Convert.ToInt32(setting.GET_SETTING(1))))
+            using (TcpClient client = new TcpClient(setting.GET_SETTING(0), Convert.ToInt32(setting.GET_SETTING(1))) { ReceiveTimeout = 10000 })
             {
                 StreamWriter writer = new StreamWriter(client.GetStream());
                 writer.WriteLine(line);

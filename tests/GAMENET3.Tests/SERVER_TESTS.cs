@@ -1,6 +1,8 @@
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading.Tasks;
 using Xunit;
 using static GAMENET3.Tests.PROGRAM;
 
@@ -89,15 +91,32 @@ namespace GAMENET3.Tests
         public void Sharje_takes_an_unused_card_once()
         {
             USER("S1", "p", 1000, 1);
-            SQL("insert into CardSharj (code,price,status) values('K1',20000,'1'),('K2',5000,'0')");
+            SQL("insert into CardSharj (code,price,status) values('K1',20000,'1'),('K2',5000,'0'),('K3',5000,'2')");
             Assert.Equal("شارژ حساب با موفقیت انجام شد مبلغ شارژ شده : 20000تومان", SEND("Sharje,S1,K1,1000"));
             Assert.Equal("21000", VALUE("select UCash as v from Users where Username='S1'"));
             Assert.Equal("0,S1", VALUE("select status||','||user_code as v from CardSharj where code='K1'"));
             Assert.Equal("20000", VALUE("select Price as v from Customer where CUCode='S1'"));
+            // The cash that the client shows may be older than the account's.
+            Assert.Equal("شارژ حساب با موفقیت انجام شد مبلغ شارژ شده : 5000تومان", SEND("Sharje,S1,K3,1000"));
+            Assert.Equal("26000", VALUE("select UCash as v from Users where Username='S1'"));
 
-            Assert.Equal("کد شارژ صحیح نیست یا قبلا استفاده شده است", SEND("Sharje,S1,K1,21000"));
-            Assert.Equal("کد شارژ صحیح نیست یا قبلا استفاده شده است", SEND("Sharje,S1,K2,21000"));
-            Assert.Equal("21000", VALUE("select UCash as v from Users where Username='S1'"));
+            Assert.Equal("کد شارژ صحیح نیست یا قبلا استفاده شده است", SEND("Sharje,S1,K1,26000"));
+            Assert.Equal("کد شارژ صحیح نیست یا قبلا استفاده شده است", SEND("Sharje,S1,K2,26000"));
+            Assert.Equal("26000", VALUE("select UCash as v from Users where Username='S1'"));
+        }
+
+        [Fact]
+        public async Task Clients_that_call_at_once_each_get_their_own_reply()
+        {
+            USER("T1", "p1", 3000, 2);
+            USER("T2", "p2", 900, 1);
+            string[] lines = { "Loggin,T1,p1,TC1", "Loggin,T2,p2,TC2", "connect,TC3,127.0.0.24,M12", "disconnect,TC4,127.0.0.25,T2" };
+            string[] replies = { "NT1,F,T1,1403/01/01,3000,36,2,5000,0,", "NT2,F,T2,1403/01/01,900,9,1,6000,0,", CONNECTED, "disconnect" };
+            Task<string>[] calls = Enumerable.Range(0, 24).Select(i => Task.Factory.StartNew(() => SEND(lines[i % 4]), TaskCreationOptions.LongRunning)).ToArray();
+            for (int i = 0; i < calls.Length; i++)
+            {
+                Assert.Equal(replies[i % 4], await calls[i]);
+            }
         }
 
         [Fact]
