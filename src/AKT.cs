@@ -48,7 +48,7 @@ namespace GAMENET3
 
           
 
-            Thread t = new Thread(new ThreadStart(lesinit));
+            Thread t = new Thread(new ThreadStart(listen));
 
             t.IsBackground = true;
             t.Start();
@@ -57,7 +57,7 @@ namespace GAMENET3
         }
         
 
-        void lesinit()
+        void listen()
         {
 
             try
@@ -75,7 +75,7 @@ namespace GAMENET3
 
                     s = tc.AcceptSocket();
                     Socket s1 = s;
-                    Thread t = new Thread(() => replay(s1));
+                    Thread t = new Thread(() => reply(s1));
 
                     t.IsBackground = true;
                     t.Start();
@@ -91,7 +91,7 @@ namespace GAMENET3
 
         }
 
-        void replay(Socket s1)
+        void reply(Socket s1)
         {
 
 
@@ -361,19 +361,19 @@ namespace GAMENET3
             }
             DB_CONNECTION DB = new DB_CONNECTION();
             DB.GETDATA(query);
-            string sparator = "";
+            string games = "";
             while (DB.READER1().Read())
             {
-                sparator += DB.READER1()["GameName"].ToString() + "," + DB.READER1()["GamePath"].ToString() + ",";
+                games += DB.READER1()["GameName"].ToString() + "," + DB.READER1()["GamePath"].ToString() + ",";
                 
 
             }
-            responseSEND_LIST_GAME = sparator;
+            responseSEND_LIST_GAME = games;
             return responseSEND_LIST_GAME;
         }
 
 
-        [ThreadStatic] public static string[] strsplite2;
+        [ThreadStatic] public static string[] strsplitLOGGIN;
         [ThreadStatic] public static string responseLOGGIN = "";
 
         public static string AKT_LOGGIN(string str)
@@ -384,9 +384,9 @@ namespace GAMENET3
             DATE_TIME DATE_TIME;
             Random rand;
 
-            strsplite2 = str.Split(',');
+            strsplitLOGGIN = str.Split(',');
 
-            if (strsplite2[1] == "" || strsplite2[2] == "")
+            if (strsplitLOGGIN[1] == "" || strsplitLOGGIN[2] == "")
             {
                 responseLOGGIN = "نام کاربری را وارد کنید";
 
@@ -394,7 +394,7 @@ namespace GAMENET3
             else
             {
                 setting = new setting_server();
-                DB.GETDATA("select * from   Users where Username='" + SqlText(strsplite2[1]) + "' and pass= '" + SqlText(strsplite2[2]) + "'  ");
+                DB.GETDATA("select * from   Users where Username='" + SqlText(strsplitLOGGIN[1]) + "' and pass= '" + SqlText(strsplitLOGGIN[2]) + "'  ");
                 if (DB.READER1().Read())
                 {
 
@@ -416,9 +416,9 @@ namespace GAMENET3
                     {
                                 DATE_TIME = new DATE_TIME();
                                 rand = new Random();
-                    DB.SETDATA("UPDATE Clients SET  ComStatuse='1' , UCode='" + SqlText(strsplite2[1]) + "' , RuningGame='0' where ComName='" + SqlText(strsplite2[3]) + "' ");
+                    DB.SETDATA("UPDATE Clients SET  ComStatuse='1' , UCode='" + SqlText(strsplitLOGGIN[1]) + "' , RuningGame='0' where ComName='" + SqlText(strsplitLOGGIN[3]) + "' ");
 
-                    DB.SETDATA("insert into INTER_EXIT  (INTER_EXIT_CODE,InterTime,ExitTime,ComputerName,DATE_,USERNAME)   values('" + rand.Next(100000, 9999999).ToString() + "','" + DATE_TIME.GET_TIME().ToString() + "','0','" + SqlText(strsplite2[3]) + "','"+DATE_TIME.GET_DATE().ToString()+"','"+SqlText(strsplite2[1])+"') ");
+                    DB.SETDATA("insert into INTER_EXIT  (INTER_EXIT_CODE,InterTime,ExitTime,ComputerName,DATE_,USERNAME)   values('" + rand.Next(100000, 9999999).ToString() + "','" + DATE_TIME.GET_TIME().ToString() + "','0','" + SqlText(strsplitLOGGIN[3]) + "','"+DATE_TIME.GET_DATE().ToString()+"','"+SqlText(strsplitLOGGIN[1])+"') ");
 
                    
                     }
@@ -441,7 +441,7 @@ namespace GAMENET3
             return responseLOGGIN;
         }
 
-        [ThreadStatic] public static string[] strsplite3;
+        [ThreadStatic] public static string[] strsplitCLientREFRESH;
         [ThreadStatic] public static string responseCLientREFRESH = "";
 
         public static string AKT_CLientREFRESH(string str)
@@ -449,8 +449,8 @@ namespace GAMENET3
             try
             {
                 DB_CONNECTION DB = new DB_CONNECTION();
-                strsplite3 = str.Split(',');
-                DB.GETDATA("select * from Clients left outer join Users on Users.UCodee=Clients.UCode  where   ComName= '" + SqlText(strsplite3[2]) + "'  ");
+                strsplitCLientREFRESH = str.Split(',');
+                DB.GETDATA("select * from Clients left outer join Users on Users.UCodee=Clients.UCode  where   ComName= '" + SqlText(strsplitCLientREFRESH[2]) + "'  ");
                 if (DB.READER1().Read())
                 {
                     responseCLientREFRESH = "YES,"
@@ -473,7 +473,7 @@ namespace GAMENET3
                 return responseCLientREFRESH = "NO,";
             }
         }
-        [ThreadStatic] public static string[] strsplite10;
+        [ThreadStatic] public static string[] strsplitRequset_Shutdown;
         [ThreadStatic] public static string responseRequset_Shutdown = "";
 
         public static string AKT_Requset_Shutdown(string str)
@@ -481,8 +481,8 @@ namespace GAMENET3
             try
             {
                 DB_CONNECTION DB = new DB_CONNECTION();
-                strsplite10 = str.Split(',');
-                DB.GETDATA("select * from Clients where ComName= '" + SqlText(strsplite10[1]) + "'  ");
+                strsplitRequset_Shutdown = str.Split(',');
+                DB.GETDATA("select * from Clients where ComName= '" + SqlText(strsplitRequset_Shutdown[1]) + "'  ");
                 if (DB.READER1().Read())
                 {
                     responseRequset_Shutdown = "YES,"
