@@ -9,13 +9,7 @@ namespace GAMENET3
     class AKT
     {
         setting_server setting = new setting_server();
-        public string str;
         TcpListener tc;
-        Socket s;
-        Socket sok;
-        NetworkStream ns;
-        StreamReader reader;
-        StreamWriter writer;
         public string[] strsplit1 = null;
 
         internal static string SqlText(string value)
@@ -73,9 +67,8 @@ namespace GAMENET3
             while (true)
                 {
 
-                    s = tc.AcceptSocket();
-                    Socket s1 = s;
-                    Thread t = new Thread(() => reply(s1));
+                    Socket s = tc.AcceptSocket();
+                    Thread t = new Thread(() => reply(s));
 
                     t.IsBackground = true;
                     t.Start();
@@ -104,9 +97,6 @@ namespace GAMENET3
             StreamReader sr = new StreamReader(ns);
 
             StreamWriter sw = new StreamWriter(ns);
-
-            this.ns = ns; sok = s1; reader = sr;
-            writer = sw;
 
             try
             {
@@ -260,7 +250,7 @@ namespace GAMENET3
 
                         DB.SETDATA("UPDATE Clients SET  ComStatuse='0' , UCode='0', ComIp='" + SqlText(strsplit1[2]) + "' , RuningGame='0' where ComName='" + SqlText(strsplit1[1]) + "' ");
 
-                        DB.SETDATA("insert into INTER_EXIT  (INTER_EXIT_CODE,InterTime,ExitTime,ComputerName,DATE_,USERNAME)   values('" + rand.Next(100000, 9999999).ToString() + "','0','" + DATE_TIME.GET_TIME().ToString() + "','" + SqlText(strsplit1[1]) + "','"+DATE_TIME.GET_DATE().ToString()+"','"+SqlText(strsplit1[3])+"') ");
+                        DB.SETDATA("insert into INTER_EXIT  (INTER_EXIT_CODE,InterTime,ExitTime,ComputerName,DATE_,USERNAME)   values('" + rand.Next(100000, 9999999).ToString() + "','0','" + DATE_TIME.GET_TIME() + "','" + SqlText(strsplit1[1]) + "','"+DATE_TIME.GET_DATE()+"','"+SqlText(strsplit1[3])+"') ");
 
         return response;
         }
@@ -379,7 +369,6 @@ namespace GAMENET3
         public static string AKT_LOGGIN(string str)
         {
             DB_CONNECTION DB = new DB_CONNECTION();
-            string ip;
             setting_server setting;
             DATE_TIME DATE_TIME;
             Random rand;
@@ -418,7 +407,7 @@ namespace GAMENET3
                                 rand = new Random();
                     DB.SETDATA("UPDATE Clients SET  ComStatuse='1' , UCode='" + SqlText(strsplitLOGGIN[1]) + "' , RuningGame='0' where ComName='" + SqlText(strsplitLOGGIN[3]) + "' ");
 
-                    DB.SETDATA("insert into INTER_EXIT  (INTER_EXIT_CODE,InterTime,ExitTime,ComputerName,DATE_,USERNAME)   values('" + rand.Next(100000, 9999999).ToString() + "','" + DATE_TIME.GET_TIME().ToString() + "','0','" + SqlText(strsplitLOGGIN[3]) + "','"+DATE_TIME.GET_DATE().ToString()+"','"+SqlText(strsplitLOGGIN[1])+"') ");
+                    DB.SETDATA("insert into INTER_EXIT  (INTER_EXIT_CODE,InterTime,ExitTime,ComputerName,DATE_,USERNAME)   values('" + rand.Next(100000, 9999999).ToString() + "','" + DATE_TIME.GET_TIME() + "','0','" + SqlText(strsplitLOGGIN[3]) + "','"+DATE_TIME.GET_DATE()+"','"+SqlText(strsplitLOGGIN[1])+"') ");
 
                    
                     }
@@ -519,7 +508,7 @@ namespace GAMENET3
                     str_setting = sr.ReadLine();
                     IP_PORT = str_setting.Split(',');
                 }
-                return IP_PORT[i].ToString();
+                return IP_PORT[i];
             }
             catch
             {
