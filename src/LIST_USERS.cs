@@ -124,7 +124,6 @@ namespace GAMENET3
                 ListViewItem item;
 
 
-                int i = 0;
                 listView2.Items.Clear();
                 DB_CONNECTION dc = new DB_CONNECTION();
                 dc.GETDATA("select * from   Users where not ( Username ='0')  ");
@@ -138,7 +137,6 @@ namespace GAMENET3
                     { type = "نقره ای"; }
                     if (dc.READER1()["UType"].ToString() == "3")
                     { type = "برنزی"; }
-                    i++;
                     item = listView2.Items.Add(dc.READER1()["UName"].ToString() + " " + dc.READER1()["UFamily"].ToString());
                     item.SubItems.Add(dc.READER1()["UCash"].ToString());
                     item.SubItems.Add(dc.READER1()["UAge"].ToString());
@@ -214,7 +212,7 @@ namespace GAMENET3
             {
                 if (listView2.SelectedItems.Count != 0)
                 {
-                    ListViewItem item = (ListViewItem)listView2.SelectedItems[0];
+                    ListViewItem item = listView2.SelectedItems[0];
                     label1.Text = item.Text;
                     label2.Text = item.SubItems[3].Text;
                     edit_user.Enabled = true;
